@@ -354,6 +354,7 @@ namespace ATD
       this.Controls.Add(this.gbGenericSettings);
       this.Controls.Add(this.statusStrip1);
       this.Controls.Add(this.gbPrograms);
+      this.KeyPreview = true;
       this.Name = "MainForm";
       this.Shown += new System.EventHandler(this.MainForm_Shown);
       this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MainForm_KeyDown);

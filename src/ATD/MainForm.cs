@@ -4,6 +4,7 @@ using System.Xml.Serialization;
 
 using HIDDEVICES;
 using BrataFen;
+using Resource = ATD.Properties.Resources;
 
 namespace ATD
 {
