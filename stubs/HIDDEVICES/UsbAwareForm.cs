@@ -16,6 +16,9 @@ namespace HIDDEVICES
     {
       deviceTimer.Interval = 250;
       deviceTimer.Tick += deviceTimer_Tick;
+      // The handle is made at once, so that device events that come before the window is shown are
+      // invoked on this thread.
+      CreateHandle();
     }
 
     /// <summary>
