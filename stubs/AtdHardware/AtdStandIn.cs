@@ -86,9 +86,16 @@ namespace AtdHardware
           client = listener.AcceptTcpClient();
           NetworkStream stream = client.GetStream();
           byte[] report = new byte[ReportLength];
-          while (ReadReport(stream, report))
+          try
           {
-            Answer(report, stream);
+            while (ReadReport(stream, report))
+            {
+              Answer(report, stream);
+            }
+          }
+          catch (IOException)
+          {
+            // The program went away; wait for the next one.
           }
           client.Close();
         }
@@ -103,22 +110,14 @@ namespace AtdHardware
 
     private static bool ReadReport(Stream stream, byte[] report)
     {
-      int read = 0;
-      try
+      for (int read = 0; read < ReportLength; )
       {
-        while (read < ReportLength)
+        int count = stream.Read(report, read, ReportLength - read);
+        if (count == 0)
         {
-          int count = stream.Read(report, read, ReportLength - read);
-          if (count == 0)
-          {
-            return false;
-          }
-          read += count;
+          return false;
         }
-      }
-      catch (IOException)
-      {
-        return false;
+        read += count;
       }
       return true;
     }
