@@ -98,6 +98,7 @@ namespace AtdHardware
             // The program went away; wait for the next one.
           }
           client.Close();
+          client = null;
         }
       }
       catch (SocketException)
