@@ -70,10 +70,14 @@ namespace AtdHardware
     {
       File.Delete(deviceFile);
       listener.Stop();
-      if (client != null)
+      // The connection is forgotten under the same lock once the program has gone.
+      lock (values)
       {
-        client.Client.Shutdown(SocketShutdown.Both);
-        client.Close();
+        if (client != null)
+        {
+          client.Client.Shutdown(SocketShutdown.Both);
+          client.Close();
+        }
       }
     }
 
@@ -97,8 +101,11 @@ namespace AtdHardware
           {
             // The program went away; wait for the next one.
           }
-          client.Close();
-          client = null;
+          lock (values)
+          {
+            client.Close();
+            client = null;
+          }
         }
       }
       catch (SocketException)
