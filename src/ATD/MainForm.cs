@@ -135,14 +135,14 @@ namespace ATD
 
     private void atdDevice_OnDeviceRemoved(object sender, EventArgs e)
     {
-      // Cleared before the thread check so OnDeviceArrived sees no device even before the UI
-      // update has run.
-      atdDevice = null;
       if (InvokeRequired)
       {
         Invoke(new EventHandler(atdDevice_OnDeviceRemoved), new object[] { sender, e });
         return;
       }
+      // Cleared on the window's thread, so that no handler there loses the device between its check
+      // and its SendCommand.
+      atdDevice = null;
       tslConnected.Text = Resource.MsgNoATDFound;
       tlsVersion.Text = "";
       EnableButtons(false);

@@ -64,6 +64,10 @@ namespace HIDDEVICES
       {
         // The device is gone; the reader thread reports it.
       }
+      catch (ObjectDisposedException)
+      {
+        // The reader thread has closed the connection and is reporting the device gone.
+      }
     }
 
     /// <summary>
