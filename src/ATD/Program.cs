@@ -27,6 +27,8 @@ namespace ATD
       Application.EnableVisualStyles();
       Application.SetCompatibleTextRenderingDefault(false);
       Application.Run(new MainForm());
+      // Keeps the mutex from being collected, and so released, while the window is open.
+      GC.KeepAlive(mutex);
     }
   }
 }
