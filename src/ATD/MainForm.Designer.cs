@@ -323,7 +323,7 @@ namespace ATD
       resources.ApplyResources(this.btReadFromATD, "btReadFromATD");
       this.btReadFromATD.Name = "btReadFromATD";
       this.btReadFromATD.UseVisualStyleBackColor = true;
-      this.btReadFromATD.Click += new System.EventHandler(this.button5_Click);
+      this.btReadFromATD.Click += new System.EventHandler(this.btReadFromATD_Click);
       // 
       // gbSerialNumber
       // 

@@ -148,7 +148,7 @@ namespace ATD
       EnableButtons(false);
     }
 
-    private void button5_Click(object sender, EventArgs e)
+    private void btReadFromATD_Click(object sender, EventArgs e)
     {
       if (atdDevice != null)
       {
